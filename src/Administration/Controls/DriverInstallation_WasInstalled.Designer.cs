@@ -46,7 +46,7 @@ namespace Administration.Controls
             this.BtnRenew.Name = "BtnRenew";
             this.BtnRenew.Size = new System.Drawing.Size(60, 25);
             this.BtnRenew.TabIndex = 10;
-            this.BtnRenew.Tag = "0";
+            this.BtnRenew.Tag = "True";
             this.BtnRenew.Text = "重装";
             this.BtnRenew.UseVisualStyleBackColor = true;
             this.BtnRenew.Click += new System.EventHandler(this.BtnInstall_Click);

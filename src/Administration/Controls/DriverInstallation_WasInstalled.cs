@@ -74,8 +74,8 @@ namespace Administration.Controls
             Button but = (Button)sender;
             try
             {
-                // Tag must hold "True" or "False" in any case; any other text, including the
-                // designer's "0", throws and the empty catch skips the download.
+                // Tag must hold "True" or "False" in any case; any other text throws and the empty
+                // catch skips the download.
                 if (Convert.ToBoolean(but.Tag.ToString()))
                 {
                     TxtState.Text = "下载驱动";

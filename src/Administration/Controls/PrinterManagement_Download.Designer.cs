@@ -49,7 +49,7 @@ namespace Administration.Controls
             this.BtnInstall.Name = "BtnInstall";
             this.BtnInstall.Size = new System.Drawing.Size(80, 25);
             this.BtnInstall.TabIndex = 10;
-            this.BtnInstall.Tag = "0";
+            this.BtnInstall.Tag = "True";
             this.BtnInstall.Text = "下载";
             this.BtnInstall.UseVisualStyleBackColor = true;
             this.BtnInstall.Click += new System.EventHandler(this.BtnInstall_Click);

@@ -81,8 +81,8 @@ namespace Administration.Controls
             Button but = (Button)sender;
             try
             {
-                // Tag must hold "true" or "false"; the designer sets "0", which makes
-                // Convert.ToBoolean throw, and the empty catch then leaves the button disabled.
+                // Tag must hold "true" or "false"; any other text makes Convert.ToBoolean throw,
+                // and the empty catch then leaves the button disabled.
                 if (Convert.ToBoolean(but.Tag.ToString()))
                 {
                     TxtState.Text = "下载中";

@@ -130,10 +130,10 @@ namespace NorviTra.SignIn
             {
                 NorviTra.SignIn.SignInStruct.appKey = appKey;
                 NorviTra.SignIn.SignInStruct.appId = appId;
-                var re1b = NorviTra.SignIn.SignInLanguageAdmin.Read("NorviTra", "AutoSignin", "");
+                var re1b = NorviTra.SignIn.SignInLanguageAdmin.Read("NorviTra", "NorviTra/AutoSignin", "");
                 if (!Convert.ToBoolean(re1b)) return false;
-                var re1u = NorviTra.SignIn.SignInLanguageAdmin.Read("NorviTra", "Username", "");
-                var re1p = NorviTra.SignIn.SignInLanguageAdmin.Read("NorviTra", "Password", "");
+                var re1u = NorviTra.SignIn.SignInLanguageAdmin.Read("NorviTra", "NorviTra/Username", "");
+                var re1p = NorviTra.SignIn.SignInLanguageAdmin.Read("NorviTra", "NorviTra/Password", "");
                 if (SignInPublic.IsEmail(re1u.Replace(" ", "")))
                 {
                     SignInStruct.SignInEmail _reg = new SignInStruct.SignInEmail();

@@ -7,15 +7,12 @@ using System.Text;
 using System.Net;
 using System.Collections;
 using NorviTra.SignIn;
-using NorviTra.Platform.Model;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
-using NorviTra.Platform.Forms.PublicForm;
 using System.ServiceProcess;
 using System.Reflection.Emit;
-using NorviTra.Platform;
 
 namespace SignIn.Forms
 {
@@ -25,7 +22,7 @@ namespace SignIn.Forms
         {
             // The UI culture is set before InitializeComponent so that ApplyResources loads the
             // resources for the chosen language.
-            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(SignInLanguageAdmin._DefaultLanguage);
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
             InitializeComponent();
             this.ShowInTaskbar = false;
             Init();

@@ -20,7 +20,7 @@ namespace SignIn.Forms
             #region 语言配置
             // The UI culture is set before InitializeComponent so the resource manager loads the
             // localized control texts for the configured language.
-            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(SignInLanguageAdmin._DefaultLanguage);
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
             InitializeComponent();
             #endregion
             Init();
@@ -475,12 +475,12 @@ namespace SignIn.Forms
                     // thread. The else branch covers a call made on the UI thread.
                     if (BtnGetVerificationCode.InvokeRequired)
                     {
-                        Action<string> actionDelegate = (x) => { BtnGetVerificationCode.Text = PublicLanguage._RIS.Replace("XX", x); };
+                        Action<string> actionDelegate = (x) => { BtnGetVerificationCode.Text = PublicLanguage._RIS.Replace("{0}", x); };
                         BtnGetVerificationCode.Invoke(actionDelegate, t.ToString());
                     }
                     else
                     {
-                        BtnGetVerificationCode.Text = PublicLanguage._RIS.Replace("XX", t.ToString());
+                        BtnGetVerificationCode.Text = PublicLanguage._RIS.Replace("{0}", t.ToString());
                     }
                     Thread.Sleep(1000);
 
