@@ -1,5 +1,8 @@
 using Administration.Controls;
+using Administration.Forms.Popup;
 using Administration.helper;
+using NorviTra.SignIn;
+using SignIn.Forms;
 using System;
 using System.IO;
 using System.Linq;
@@ -113,6 +116,22 @@ namespace Administration.Tests
             Ui.Run("lp", "-d PageB /etc/hostname", out output);
             Assert.Equal(2, Ui.Run("lpstat", "-o PageB", out output) == 0 ? output.Trim().Split('\n').Length : 0);
             Assert.Equal(new[] { "打印任务个数:2" }, Ui.Popups(() => Ui.Field<Button>(row, "BtnLookPrintJob").PerformClick()));
+        }
+
+        [Fact]
+        public void AccountButtonSignsInAndOut()
+        {
+            server.Register("13800000013", "secret13");
+            Button account = Ui.Field<Button>(main, "BtnAccount");
+            SignInPublic.userId = "";
+            Assert.Equal(1, Ui.Answer<FormLogIn>(() => account.PerformClick(), login => Ui.Call(login, "CloseWindow_Click", null, EventArgs.Empty)));
+            Assert.Equal("登录", account.Text);
+
+            Ui.Answer<FormLogIn>(() => account.PerformClick(), login => Ui.LogIn(login, "13800000013", "secret13", true));
+            Assert.Equal("13800000013", account.Text);
+
+            Assert.Equal(1, Ui.Answer<FormOptionList>(() => account.PerformClick(), list => Ui.Field<Button>(list, "btnLogOut").PerformClick()));
+            Assert.Equal(new[] { "登录", "", "false" }, new[] { account.Text, SignInPublic.userId, SignInLanguageAdmin.Read("NorviTra", "NorviTra/AutoSignin", "") });
         }
 
         [Fact]

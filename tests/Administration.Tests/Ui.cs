@@ -120,6 +120,15 @@ namespace Administration.Tests
             Call(form, "Txt_Leave", txt, EventArgs.Empty);
         }
 
+        /// <summary>Fills the sign-in dialog and presses 登录.</summary>
+        public static void LogIn(Form login, string account, string password, bool auto = false)
+        {
+            Type(login, "TxtPhoneNumber", account);
+            Type(login, "TxtPassword", password);
+            Field<CheckBox>(login, "ChkAutoSignin").Checked = auto;
+            Field<Button>(login, "BtnSignIn").PerformClick();
+        }
+
         /// <summary>Runs a command and returns its exit code and standard output.</summary>
         public static int Run(string file, string args, out string output)
         {
