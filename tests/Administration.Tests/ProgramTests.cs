@@ -38,7 +38,7 @@ namespace Administration.Tests
                 Ui.WaitFor(() => TopWindows().Any(l => l.Contains("\"打印机管理\"")), 60000);
                 second = StartCopy();
                 Ui.WaitFor(() => TopWindows().Any(l => l.Contains("\"DRALAVIO\"")), 60000);
-                Assert.Single(TopWindows().Where(l => l.Contains("\"打印机管理\"")));
+                Assert.Single(TopWindows(), l => l.Contains("\"打印机管理\""));
                 string popup = TopWindows().First(l => l.Contains("\"DRALAVIO\"")).Trim().Split(' ')[0];
                 Ui.Run("xdotool", "windowfocus " + popup, out output);
                 Ui.Run("xdotool", "key --window " + popup + " space", out output);
