@@ -29,7 +29,10 @@ namespace Administration.Tests
         {
             form.Show();
             Ui.Type(form, "TxtPhoneNumber", account);
-            Ui.Field<Button>(form, "BtnGetVerificationCode").PerformClick();
+            Button getCode = Ui.Field<Button>(form, "BtnGetVerificationCode");
+            getCode.PerformClick();
+            // The countdown shows the seconds left in the code button.
+            Ui.WaitFor(() => System.Text.RegularExpressions.Regex.IsMatch(getCode.Text, @"^\d+秒后重新获取$"));
             Ui.Type(form, "TxtVerificationCode", server.CodeFor(account));
             Ui.Type(form, "TxtPassword", password);
             Ui.Type(form, "TxtDuplicatepassword", confirm);
