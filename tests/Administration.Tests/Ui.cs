@@ -46,16 +46,6 @@ namespace Administration.Tests
             }
         }
 
-        /// <summary>Shows the control in a window so that its buttons can be clicked.</summary>
-        public static Form Host(Control control)
-        {
-            Form form = new Form { Width = 800, Height = 200 };
-            form.Controls.Add(control);
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         /// <summary>Texts of the popups that Answer closed.</summary>
         public static readonly List<string> PopupTexts = new List<string>();
 
