@@ -29,6 +29,9 @@ namespace Administration
         private void InitializeComponent()
         {
             this.BtnAccount = new System.Windows.Forms.Button();
+            this.BtnDriverPage = new System.Windows.Forms.Button();
+            this.BtnPrinterPage = new System.Windows.Forms.Button();
+            this.BtnAfterSalesPage = new System.Windows.Forms.Button();
             this.tabControl1 = new Administration.Controls.TabControlExt();
             this.tabDriver = new System.Windows.Forms.TabPage();
             this.flowDriver = new System.Windows.Forms.FlowLayoutPanel();
@@ -55,6 +58,48 @@ namespace Administration
             this.BtnAccount.Text = "登录";
             this.BtnAccount.UseVisualStyleBackColor = true;
             this.BtnAccount.Click += new System.EventHandler(this.BtnAccount_Click);
+            // 
+            // BtnDriverPage
+            // 
+            this.BtnDriverPage.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(49)))), ((int)(((byte)(98)))), ((int)(((byte)(254)))));
+            this.BtnDriverPage.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.BtnDriverPage.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(49)))), ((int)(((byte)(98)))), ((int)(((byte)(254)))));
+            this.BtnDriverPage.Location = new System.Drawing.Point(8, 8);
+            this.BtnDriverPage.Name = "BtnDriverPage";
+            this.BtnDriverPage.Size = new System.Drawing.Size(112, 28);
+            this.BtnDriverPage.TabIndex = 2;
+            this.BtnDriverPage.Tag = "0";
+            this.BtnDriverPage.Text = "驱动安装";
+            this.BtnDriverPage.UseVisualStyleBackColor = true;
+            this.BtnDriverPage.Click += new System.EventHandler(this.BtnPage_Click);
+            // 
+            // BtnPrinterPage
+            // 
+            this.BtnPrinterPage.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(49)))), ((int)(((byte)(98)))), ((int)(((byte)(254)))));
+            this.BtnPrinterPage.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.BtnPrinterPage.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(49)))), ((int)(((byte)(98)))), ((int)(((byte)(254)))));
+            this.BtnPrinterPage.Location = new System.Drawing.Point(126, 8);
+            this.BtnPrinterPage.Name = "BtnPrinterPage";
+            this.BtnPrinterPage.Size = new System.Drawing.Size(112, 28);
+            this.BtnPrinterPage.TabIndex = 3;
+            this.BtnPrinterPage.Tag = "1";
+            this.BtnPrinterPage.Text = "打印机管理";
+            this.BtnPrinterPage.UseVisualStyleBackColor = true;
+            this.BtnPrinterPage.Click += new System.EventHandler(this.BtnPage_Click);
+            // 
+            // BtnAfterSalesPage
+            // 
+            this.BtnAfterSalesPage.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(49)))), ((int)(((byte)(98)))), ((int)(((byte)(254)))));
+            this.BtnAfterSalesPage.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.BtnAfterSalesPage.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(49)))), ((int)(((byte)(98)))), ((int)(((byte)(254)))));
+            this.BtnAfterSalesPage.Location = new System.Drawing.Point(244, 8);
+            this.BtnAfterSalesPage.Name = "BtnAfterSalesPage";
+            this.BtnAfterSalesPage.Size = new System.Drawing.Size(112, 28);
+            this.BtnAfterSalesPage.TabIndex = 4;
+            this.BtnAfterSalesPage.Tag = "2";
+            this.BtnAfterSalesPage.Text = "售后服务";
+            this.BtnAfterSalesPage.UseVisualStyleBackColor = true;
+            this.BtnAfterSalesPage.Click += new System.EventHandler(this.BtnPage_Click);
             // 
             // tabControl1
             // 
@@ -140,6 +185,9 @@ namespace Administration
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(744, 544);
             this.Controls.Add(this.BtnAccount);
+            this.Controls.Add(this.BtnDriverPage);
+            this.Controls.Add(this.BtnPrinterPage);
+            this.Controls.Add(this.BtnAfterSalesPage);
             this.Controls.Add(this.tabControl1);
             this.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.Name = "MainForm";
@@ -156,6 +204,9 @@ namespace Administration
         #endregion
 
         private System.Windows.Forms.Button BtnAccount;
+        private System.Windows.Forms.Button BtnDriverPage;
+        private System.Windows.Forms.Button BtnPrinterPage;
+        private System.Windows.Forms.Button BtnAfterSalesPage;
         private Administration.Controls.TabControlExt tabControl1;
         private System.Windows.Forms.TabPage tabDriver;
         private System.Windows.Forms.FlowLayoutPanel flowDriver;

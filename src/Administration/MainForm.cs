@@ -35,6 +35,13 @@ namespace Administration
             LoadAfterSales();
         }
 
+        #region 页面切换
+        private void BtnPage_Click(object sender, EventArgs e)
+        {
+            tabControl1.SelectedIndex = Convert.ToInt32(((Button)sender).Tag);
+        }
+        #endregion
+
         #region 驱动安装
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadDrivers()

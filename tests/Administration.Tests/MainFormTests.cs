@@ -59,6 +59,13 @@ namespace Administration.Tests
             Assert.Equal("售后服务", Ui.Field<Label>(sales, "Txt1").Text);
             Assert.Contains(Application.ProductVersion, Ui.Field<Label>(sales, "Txt2").Text);
             Assert.Contains(LocalPrinter.DefaultPrinter(), Ui.Field<Label>(sales, "Txt3").Text);
+
+            // Each page button shows its own page.
+            foreach (var page in new[] { Tuple.Create("BtnAfterSalesPage", "flowAfterSales"), Tuple.Create("BtnPrinterPage", "flowPrinter"), Tuple.Create("BtnDriverPage", "flowDriver") })
+            {
+                Ui.Field<Button>(main, page.Item1).PerformClick();
+                Assert.Same(Ui.Field<FlowLayoutPanel>(main, page.Item2).Parent, Ui.Field<TabControlExt>(main, "tabControl1").SelectedTab);
+            }
         }
 
         [Fact]
@@ -83,7 +90,7 @@ namespace Administration.Tests
         public void DownloadRowFetchesTheDevicesDriver()
         {
             File.WriteAllText(Path.Combine(server.Folder, "P1.zip"), "zip of P1");
-            Ui.Field<TabControlExt>(main, "tabControl1").SelectedIndex = 1;
+            Ui.Field<Button>(main, "BtnPrinterPage").PerformClick();
             foreach (string model in new[] { "P1", "P2" })
             {
                 Button install = Ui.Field<Button>(Row<PrinterManagement_Download>("flowPrinter", r => r.Model == model), "BtnInstall");
@@ -110,7 +117,7 @@ namespace Administration.Tests
         public void PrinterRowPrintsATestPageAndCountsItsJobs()
         {
             string output;
-            Ui.Field<TabControlExt>(main, "tabControl1").SelectedIndex = 1;
+            Ui.Field<Button>(main, "BtnPrinterPage").PerformClick();
             PrinterManagement_Single row = Row<PrinterManagement_Single>("flowPrinter", r => r.Model == "PageB");
             Ui.Field<Button>(row, "BtnPrintTestPage").PerformClick();
             Ui.Run("lp", "-d PageB /etc/hostname", out output);
@@ -137,11 +144,12 @@ namespace Administration.Tests
         [Fact]
         public void DriverPreferencesStartsTheSettingsProgram()
         {
-            string output;
+            string output = null;
             PrinterManagement_Single row = Row<PrinterManagement_Single>("flowPrinter", r => r.Model == "PageA");
             Ui.Call(row, "ViewDriverPreferences", null, EventArgs.Empty);
-            Ui.WaitFor(() => Ui.Run("pgrep", "-f DriverSetting.printui.exe", out output) == 0);
-            Ui.Run("pkill", "-f DriverSetting.printui.exe", out output);
+            // Only the copy this test process started is ended, by its process id.
+            Ui.WaitFor(() => Ui.Run("pgrep", "-P " + System.Diagnostics.Process.GetCurrentProcess().Id + " -f DriverSetting.printui.exe", out output) == 0);
+            System.Diagnostics.Process.GetProcessById(int.Parse(output.Split('\n')[0])).Kill();
         }
     }
 }

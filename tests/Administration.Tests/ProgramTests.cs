@@ -1,5 +1,6 @@
 using Administration.Forms;
 using Administration.helper;
+using NorviTra.SignIn;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -11,8 +12,16 @@ using Xunit;
 
 namespace Administration.Tests
 {
+    [Collection("server")]
     public class ProgramTests
     {
+        private readonly ServerFixture server;
+
+        public ProgramTests(ServerFixture server)
+        {
+            this.server = server;
+        }
+
         private static string[] TopWindows()
         {
             string output;
@@ -31,11 +40,19 @@ namespace Administration.Tests
         public void SecondCopyShowsThePopupAndExits()
         {
             string output;
+            // A saved automatic sign-in: the started program signs in at the address of its own settings.
+            int posts = server.Posts;
+            server.Register("13800000024", "secret24");
+            SignInLanguageAdmin.updateinfo("NorviTra", "NorviTra/AutoSignin", "", "true");
+            SignInLanguageAdmin.updateinfo("NorviTra", "NorviTra/Username", "", "13800000024");
+            SignInLanguageAdmin.updateinfo("NorviTra", "NorviTra/Password", "", "secret24");
             Process first = StartCopy();
             Process second = null;
             try
             {
                 Ui.WaitFor(() => TopWindows().Any(l => l.Contains("\"打印机管理\"")), 60000);
+                // Two requests registered the account; the third is the program's login.
+                Ui.WaitFor(() => server.Posts >= posts + 3);
                 second = StartCopy();
                 Ui.WaitFor(() => TopWindows().Any(l => l.Contains("\"DRALAVIO\"")), 60000);
                 Assert.Single(TopWindows(), l => l.Contains("\"打印机管理\""));
@@ -51,6 +68,7 @@ namespace Administration.Tests
                 {
                     p.Kill();
                 }
+                SignInLanguageAdmin.updateinfo("NorviTra", "NorviTra/AutoSignin", "", "false");
             }
         }
 

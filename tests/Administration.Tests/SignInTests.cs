@@ -62,6 +62,22 @@ namespace Administration.Tests
         }
 
         [Fact]
+        public void EnglishSignInOpensTheRegisterWindowInEnglish()
+        {
+            string[] texts = null;
+            Ui.Answer<FormLogIn>(() => SignInLogIn.Signin("英", "key", "1", Color.Green, out _, out _, out _, out _, out _, out _, out _), login =>
+            {
+                Ui.Answer<FormRegister>(() => Ui.Field<Button>(login, "BtnRegister").PerformClick(), register =>
+                {
+                    texts = new[] { Ui.Field<Button>(login, "BtnSignIn").Text, register.Text, Ui.Field<Button>(register, "BtnRegister").Text, Ui.Field<Button>(register, "BtnReturn").Text };
+                    register.Close();
+                });
+                Ui.Call(login, "CloseWindow_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(new[] { "Sign in", "Register", "Register", "Sign in" }, texts);
+        }
+
+        [Fact]
         public void AutoSigninUsesTheSavedSignIn()
         {
             server.Register("13800000016", "secret16");

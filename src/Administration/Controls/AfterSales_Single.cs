@@ -18,8 +18,8 @@ public class AfterSales_Single : UserControl
 
     /// <summary>
     /// Each setter shows its line and sets the height for that many lines. The last setter called
-    /// decides the height, so set lines in order. Example: Txt4 sits at 42 + 2 × 23 (15 px label
-    /// plus 8 px margin) = 88 and ends at 103, inside 115.
+    /// decides the height, so set lines in order. Example: Txt4 sits at 42 + 2 × 25 (17 px label
+    /// plus 8 px margin) = 92 and ends at 109, inside 115.
     /// </summary>
     public string Text1
     {
@@ -88,25 +88,25 @@ public class AfterSales_Single : UserControl
         flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
         flowLayoutPanel1.SuspendLayout();
         SuspendLayout();
-        this.Txt4.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0, 0);
+        this.Txt4.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
         this.Txt4.Location = new System.Drawing.Point(0, 46);
         this.Txt4.Margin = new System.Windows.Forms.Padding(0, 0, 0, 8);
         this.Txt4.Name = "Txt4";
-        this.Txt4.Size = new System.Drawing.Size(520, 15);
+        this.Txt4.Size = new System.Drawing.Size(520, 17);
         this.Txt4.TabIndex = 15;
         this.Txt4.Text = "1111";
-        Txt3.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0, 0);
+        Txt3.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
         Txt3.Location = new System.Drawing.Point(0, 23);
         Txt3.Margin = new System.Windows.Forms.Padding(0, 0, 0, 8);
         Txt3.Name = "Txt3";
-        Txt3.Size = new System.Drawing.Size(520, 15);
+        Txt3.Size = new System.Drawing.Size(520, 17);
         Txt3.TabIndex = 14;
         Txt3.Text = "1111";
-        Txt2.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0, 0);
+        Txt2.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
         Txt2.Location = new System.Drawing.Point(0, 0);
         Txt2.Margin = new System.Windows.Forms.Padding(0, 0, 0, 8);
         Txt2.Name = "Txt2";
-        Txt2.Size = new System.Drawing.Size(520, 15);
+        Txt2.Size = new System.Drawing.Size(520, 17);
         Txt2.TabIndex = 13;
         Txt2.Text = "1111";
         Txt1.AutoSize = true;
@@ -123,7 +123,7 @@ public class AfterSales_Single : UserControl
         flowLayoutPanel1.Location = new System.Drawing.Point(25, 42);
         flowLayoutPanel1.Margin = new System.Windows.Forms.Padding(0);
         flowLayoutPanel1.Name = "flowLayoutPanel1";
-        flowLayoutPanel1.Size = new System.Drawing.Size(520, 63);
+        flowLayoutPanel1.Size = new System.Drawing.Size(520, 67);
         flowLayoutPanel1.TabIndex = 16;
         base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
         BackColor = System.Drawing.Color.White;

@@ -73,7 +73,7 @@ namespace NorviTra.SignIn
         public static string LanguageMappingTable(string language)
         {
             string Languages = "";
-            // Any name other than these two, null included, maps to "zh-CN", so "zh-CN" is the
+            // Any name other than these, null included, maps to "zh-CN", so "zh-CN" is the
             // default culture.
             switch (language)
             {
@@ -81,6 +81,7 @@ namespace NorviTra.SignIn
                     Languages = "zh-CN";
                     break;
                 case "English":
+                case "En":
                     Languages = "en-US";
                     break;
                 default:

@@ -59,6 +59,10 @@ namespace SignIn.Forms
                 PublicLanguage._SelectIndustry = "Select an industry";
                 PublicLanguage._Petca = "Enter a valid phone number or e-mail";
                 PublicLanguage._SendVerificationCode = "Get code";
+                this.Text = label1.Text = BtnSignIn.Text = "Sign in";
+                ChkAutoSignin.Text = "Auto sign-in";
+                BtnForgetPassword.Text = "Forgot?";
+                BtnRegister.Text = "Register";
             }
             TxtPhoneNumber.Text = PublicLanguage._Account;
             TxtPassword.Text = PublicLanguage._Password;
