@@ -89,14 +89,14 @@ public class AfterSales_Single : UserControl
         flowLayoutPanel1.SuspendLayout();
         SuspendLayout();
         this.Txt4.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
-        this.Txt4.Location = new System.Drawing.Point(0, 46);
+        this.Txt4.Location = new System.Drawing.Point(0, 50);
         this.Txt4.Margin = new System.Windows.Forms.Padding(0, 0, 0, 8);
         this.Txt4.Name = "Txt4";
         this.Txt4.Size = new System.Drawing.Size(520, 17);
         this.Txt4.TabIndex = 15;
         this.Txt4.Text = "1111";
         Txt3.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
-        Txt3.Location = new System.Drawing.Point(0, 23);
+        Txt3.Location = new System.Drawing.Point(0, 25);
         Txt3.Margin = new System.Windows.Forms.Padding(0, 0, 0, 8);
         Txt3.Name = "Txt3";
         Txt3.Size = new System.Drawing.Size(520, 17);
