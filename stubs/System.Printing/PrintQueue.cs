@@ -6,8 +6,10 @@ using System.Diagnostics;
 
 namespace System.Printing
 {
-    public class PrintServer
+    public class PrintServer : IDisposable
     {
+        public void Dispose() { }
+
         // Throws PrintQueueException when no CUPS queue has that name.
         public PrintQueue GetPrintQueue(string name)
         {
@@ -17,8 +19,10 @@ namespace System.Printing
         }
     }
 
-    public class PrintQueue
+    public class PrintQueue : IDisposable
     {
+        public void Dispose() { }
+
         private readonly string name;
 
         internal PrintQueue(string name) { this.name = name; }
@@ -35,8 +39,10 @@ namespace System.Printing
         }
     }
 
-    public class PrintJobInfoCollection : IEnumerable<PrintSystemJobInfo>
+    public class PrintJobInfoCollection : IEnumerable<PrintSystemJobInfo>, IDisposable
     {
+        public void Dispose() { }
+
         private readonly List<PrintSystemJobInfo> jobs = new List<PrintSystemJobInfo>();
 
         internal void Add(PrintSystemJobInfo job) { jobs.Add(job); }

@@ -24,6 +24,8 @@ namespace Administration.Tests
             Ui.AddPrinter("PageA");
             Ui.AddPrinter("PageB", false);
             Environment.SetEnvironmentVariable("USB_PRINTERS", "P1,SN01,1.0;P2,SN02,1.1");
+            // Controls touched off their own thread throw, as on Windows under a debugger.
+            Control.CheckForIllegalCrossThreadCalls = true;
             main = new MainForm();
             main.Show();
         }
@@ -31,6 +33,7 @@ namespace Administration.Tests
         public void Dispose()
         {
             main.Dispose();
+            Control.CheckForIllegalCrossThreadCalls = false;
             Ui.RemovePrinter("PageA");
             Ui.RemovePrinter("PageB");
         }
@@ -66,6 +69,15 @@ namespace Administration.Tests
                 Ui.Field<Button>(main, page.Item1).PerformClick();
                 Assert.Same(Ui.Field<FlowLayoutPanel>(main, page.Item2).Parent, Ui.Field<TabControlExt>(main, "tabControl1").SelectedTab);
             }
+
+            // What a Paint handler draws on the page control is not covered by its background.
+            TabControlExt tabs = Ui.Field<TabControlExt>(main, "tabControl1");
+            tabs.Paint += (s, e) => e.Graphics.FillRectangle(System.Drawing.Brushes.Red, 0, 0, 10, 10);
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(tabs.Width, tabs.Height))
+            {
+                tabs.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, tabs.Width, tabs.Height));
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), bitmap.GetPixel(5, 5).ToArgb());
+            }
         }
 
         [Fact]
@@ -84,6 +96,13 @@ namespace Administration.Tests
             Assert.Equal("已安装", Ui.Field<Label>(served, "TxtState").Text);
             Assert.Equal("cab of PageA", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Download", "PageA.cab")));
             Assert.Equal("下载超时", Ui.Field<Label>(missing, "TxtState").Text);
+
+            // A row without an address fails in the download itself; its button comes back all the same.
+            missing.Url = null;
+            Button again = Ui.Field<Button>(missing, "BtnRenew");
+            again.PerformClick();
+            Ui.WaitFor(() => again.Enabled);
+            Assert.Equal("下载超时", Ui.Field<Label>(missing, "TxtState").Text);
         }
 
         [Fact]
@@ -100,6 +119,14 @@ namespace Administration.Tests
             Assert.Equal("下载成功", Ui.Field<Label>(Row<PrinterManagement_Download>("flowPrinter", r => r.Model == "P1"), "TxtState").Text);
             Assert.Equal("zip of P1", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Download", "P1.zip")));
             Assert.Equal("下载失败", Ui.Field<Label>(Row<PrinterManagement_Download>("flowPrinter", r => r.Model == "P2"), "TxtState").Text);
+
+            // A row without an address fails in the download itself; its button comes back all the same.
+            PrinterManagement_Download p2 = Row<PrinterManagement_Download>("flowPrinter", r => r.Model == "P2");
+            p2.Url = null;
+            Button again = Ui.Field<Button>(p2, "BtnInstall");
+            again.PerformClick();
+            Ui.WaitFor(() => again.Enabled);
+            Assert.Equal("下载失败", Ui.Field<Label>(p2, "TxtState").Text);
         }
 
         [Fact]
@@ -110,7 +137,7 @@ namespace Administration.Tests
             unload.PerformClick();
             Ui.WaitFor(() => unload.Enabled);
             Assert.False(Ui.PrinterExists("PageA"));
-            Assert.Equal("未安装", Ui.Field<Label>(row, "TxtState").Text);
+            Assert.Equal("卸载成功", Ui.Field<Label>(row, "TxtState").Text);
         }
 
         [Fact]
@@ -146,7 +173,16 @@ namespace Administration.Tests
         {
             string output = null;
             PrinterManagement_Single row = Row<PrinterManagement_Single>("flowPrinter", r => r.Model == "PageA");
-            Ui.Call(row, "ViewDriverPreferences", null, EventArgs.Empty);
+            // Started from another folder, the program still finds the settings program beside it.
+            Environment.CurrentDirectory = Path.GetTempPath();
+            try
+            {
+                Ui.Call(row, "ViewDriverPreferences", null, EventArgs.Empty);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            }
             // Only the copy this test process started is ended, by its process id.
             Ui.WaitFor(() => Ui.Run("pgrep", "-P " + System.Diagnostics.Process.GetCurrentProcess().Id + " -f DriverSetting.printui.exe", out output) == 0);
             System.Diagnostics.Process.GetProcessById(int.Parse(output.Split('\n')[0])).Kill();

@@ -31,6 +31,8 @@ namespace Administration.Tests
             Ui.Type(form, "TxtPhoneNumber", account);
             Button getCode = Ui.Field<Button>(form, "BtnGetVerificationCode");
             getCode.PerformClick();
+            // The button is locked as the code is sent, so a second click sends none.
+            Assert.NotEqual("true", getCode.Tag);
             // The countdown shows the seconds left in the code button.
             Ui.WaitFor(() => System.Text.RegularExpressions.Regex.IsMatch(getCode.Text, @"^\d+秒后重新获取$"));
             Ui.Type(form, "TxtVerificationCode", server.CodeFor(account));
@@ -62,8 +64,16 @@ namespace Administration.Tests
         }
 
         [Fact]
-        public void EnglishSignInOpensTheRegisterWindowInEnglish()
+        public void SignInWindowsFollowTheLanguageName()
         {
+            string chinese = null;
+            Ui.Answer<FormLogIn>(() => SignInLogIn.Signin("中文", "key", "1", Color.Green, out _, out _, out _, out _, out _, out _, out _), login =>
+            {
+                chinese = Ui.Field<Button>(login, "BtnSignIn").Text;
+                Ui.Call(login, "CloseWindow_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal("登录", chinese);
+
             string[] texts = null;
             Ui.Answer<FormLogIn>(() => SignInLogIn.Signin("英", "key", "1", Color.Green, out _, out _, out _, out _, out _, out _, out _), login =>
             {
@@ -161,6 +171,10 @@ namespace Administration.Tests
                 Ui.Type(register, "TxtDuplicatepassword", "secret22");
                 Assert.Equal(new[] { "验证码错误" }, Ui.Popups(() => Ui.Field<Button>(register, "BtnRegister").PerformClick()));
                 Assert.True(register.Visible);
+
+                // Retried with an e-mail on the same form, the refused phone number is not sent along.
+                Assert.Equal(new[] { "注册成功" }, Submit(register, "user22@example.com", "secret22", "secret22", "BtnRegister"));
+                Assert.Equal("", Ui.Field<string>(Ui.Field<object>(register, "register"), "phone"));
             }
         }
 

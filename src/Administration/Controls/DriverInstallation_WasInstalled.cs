@@ -70,14 +70,14 @@ namespace Administration.Controls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BtnInstall_Click(object sender, EventArgs e)
         {
-            BtnRenew.Enabled = false;
             Button but = (Button)sender;
             try
             {
                 // Tag must hold "True" or "False" in any case; any other text throws and the empty
-                // catch skips the download.
+                // catch skips the download. The button is disabled only when the download starts.
                 if (Convert.ToBoolean(but.Tag.ToString()))
                 {
+                    BtnRenew.Enabled = false;
                     TxtState.Text = "下载驱动";
                     System.Threading.Tasks.Task task = new System.Threading.Tasks.Task(() => DownloadInstall(but));
                     task.Start();
@@ -116,9 +116,9 @@ namespace Administration.Controls
             }
             catch
             {
-                TxtState.Text = "下载超时";
+                this.Invoke(new Action(() => TxtState.Text = "下载超时"));
             }
-            BtnRenew.Enabled = true;
+            this.Invoke(new Action(() => BtnRenew.Enabled = true));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -173,13 +173,14 @@ namespace Administration.Controls
                     };
                     this.Invoke(act, "");
                 }
-                this.TxtState.Text = "未安装";
+                else
+                    this.TxtState.Text = "未安装";
             }
             catch
             {
-                TxtState.Text = "卸载失败";
+                this.Invoke(new Action(() => TxtState.Text = "卸载失败"));
             }
-            BtnUnload.Enabled = true;
+            this.Invoke(new Action(() => BtnUnload.Enabled = true));
         }
     }
 }

@@ -72,19 +72,19 @@ namespace Administration.Controls
         }
 
         /// <summary>
-        /// Runs on the UI thread; the button stays disabled until DownloadInstall re-enables it
-        /// after the download finishes.
+        /// Runs on the UI thread; once the download starts, the button stays disabled until
+        /// DownloadInstall re-enables it after the download finishes.
         /// </summary>
         private void BtnInstall_Click(object sender, EventArgs e)
         {
-            BtnInstall.Enabled = false;
             Button but = (Button)sender;
             try
             {
                 // Tag must hold "true" or "false"; any other text makes Convert.ToBoolean throw,
-                // and the empty catch then leaves the button disabled.
+                // and the empty catch then leaves the button enabled.
                 if (Convert.ToBoolean(but.Tag.ToString()))
                 {
+                    BtnInstall.Enabled = false;
                     TxtState.Text = "下载中";
                     // The download runs on a thread-pool task so the UI thread keeps repainting
                     // while it blocks.
@@ -126,10 +126,11 @@ namespace Administration.Controls
             }
             catch
             {
-                // This line and the re-enable below run on the worker thread, not through Invoke.
-                TxtState.Text = "下载失败";
+                // This line and the re-enable below run on the worker thread, so they go through
+                // Invoke too.
+                this.Invoke(new Action(() => TxtState.Text = "下载失败"));
             }
-            BtnInstall.Enabled = true;
+            this.Invoke(new Action(() => BtnInstall.Enabled = true));
         }
     }
 }

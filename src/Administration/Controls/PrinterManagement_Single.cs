@@ -77,8 +77,9 @@ namespace Administration.Controls
                     args.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit;
                     // If this font is not installed, GDI+ substitutes a default font, so the page
                     // layout depends on the machine.
-                    Font fo = new Font("下药方体繁", 13, FontStyle.Bold);
-                    args.Graphics.DrawString(str, fo, new SolidBrush(System.Drawing.Color.Black), new Point(10, 10));
+                    using Font fo = new Font("下药方体繁", 13, FontStyle.Bold);
+                    using SolidBrush brush = new SolidBrush(System.Drawing.Color.Black);
+                    args.Graphics.DrawString(str, fo, brush, new Point(10, 10));
                 };
                 pd.Print();
             }
@@ -87,10 +88,11 @@ namespace Administration.Controls
         {
             try
             {
-                System.Diagnostics.Process.Start(Environment.CurrentDirectory + "\\DriverSetting\\printui.exe");
+                System.Diagnostics.Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DriverSetting\\printui.exe"));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                helper.Public.Tipsshow(ex.Message);
             }
         }
         private void BtnLookPrintJob_Click(object sender, EventArgs e)
@@ -99,10 +101,10 @@ namespace Administration.Controls
             {
                 // The default PrintServer is the local machine, so Model must name a local print
                 // queue.
-                PrintServer server = new PrintServer();
-                PrintQueue queue = server.GetPrintQueue(Model);
+                using PrintServer server = new PrintServer();
+                using PrintQueue queue = server.GetPrintQueue(Model);
 
-                PrintJobInfoCollection pjc = queue.GetPrintJobInfoCollection();
+                using PrintJobInfoCollection pjc = queue.GetPrintJobInfoCollection();
                 int count = 0;
                 // Only counts the jobs; the collection has no count available before it is
                 // enumerated.
@@ -112,8 +114,9 @@ namespace Administration.Controls
                 }
                 helper.Public.Tipsshow("打印任务个数:" + count.ToString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                helper.Public.Tipsshow(ex.Message);
             }
         }
     }

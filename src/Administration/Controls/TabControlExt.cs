@@ -42,8 +42,8 @@ public class TabControlExt : TabControl
     {
         if (base.DesignMode)
         {
-            LinearGradientBrush linearGradientBrush = new LinearGradientBrush(base.Bounds, SystemColors.ControlLightLight, SystemColors.ControlLight, LinearGradientMode.Vertical);
-            pevent.Graphics.FillRectangle(linearGradientBrush, base.Bounds);
+            LinearGradientBrush linearGradientBrush = new LinearGradientBrush(base.ClientRectangle, SystemColors.ControlLightLight, SystemColors.ControlLight, LinearGradientMode.Vertical);
+            pevent.Graphics.FillRectangle(linearGradientBrush, base.ClientRectangle);
             linearGradientBrush.Dispose();
         }
         else
@@ -91,8 +91,9 @@ public class TabControlExt : TabControl
 
     protected override void OnPaint(PaintEventArgs e)
     {
-        base.OnPaint(e);
-        // Paint handlers run in base.OnPaint, so an opaque BackColor covers what they draw.
+        // Paint handlers run in base.OnPaint, after the fill, so an opaque BackColor stays under
+        // what they draw.
         PaintTransparentBackground(e.Graphics, base.ClientRectangle);
+        base.OnPaint(e);
     }
 }

@@ -52,7 +52,7 @@ namespace Administration.helper
             try
             {
                 //读取压缩文件(zip文件)，准备解压缩
-                ICSharpCode.SharpZipLib.Zip.ZipInputStream stream = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(System.IO.File.OpenRead(TargetFile.Trim()));
+                using ICSharpCode.SharpZipLib.Zip.ZipInputStream stream = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(System.IO.File.OpenRead(TargetFile.Trim()));
                 ICSharpCode.SharpZipLib.Zip.ZipEntry entry;
                 string directoryName;
                 string fileName;
@@ -77,10 +77,10 @@ namespace Administration.helper
                     //如果目录是存在，就不用建立存在的目录名了 
                     if (directoryName != " ")
                     {
-                        if (!Directory.Exists(fileDir + @"\" + directoryName))   //用户指定解压目录+压缩包内的相对目录结构   
+                        dir = fileDir + @"\" + directoryName;
+                        if (!Directory.Exists(dir))   //用户指定解压目录+压缩包内的相对目录结构   
                         {
                             //在指定的目录中创建同样的目录名
-                            dir = fileDir + @"\" + directoryName;          
                             // The trailing backslash makes an entry like "..\" resolve to the
                             // parent folder, which fails the containment check.
                             if (!IsInsideFolder(fileDir, dir + @"\"))
@@ -115,7 +115,7 @@ namespace Administration.helper
                         {
                             throw new InvalidDataException("压缩包条目路径超出解压目录：" + entry.Name);
                         }
-                        FileStream fs = System.IO.File.Create(dir + @"\" + fileName);
+                        using FileStream fs = System.IO.File.Create(dir + @"\" + fileName);
                         int size = 2048;
                         byte[] data = new byte[2048];
                         while (true)

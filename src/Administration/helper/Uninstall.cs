@@ -26,14 +26,14 @@ namespace Administration.helper
 
             //打开注册表子项
             string UninstallKeyPath = @"SYSTEM\CurrentControlSet\Control\Print\Printers";
-            string UninstallRegPath = @"SYSTEM\CurrentControlSet\Control\Print\Environments\Windows x64\Drivers";
+            string UninstallRegPath = @"SYSTEM\CurrentControlSet\Control\Print\Environments\" + (Environment.Is64BitOperatingSystem ? "Windows x64" : "Windows NT x86") + @"\Drivers";
             Microsoft.Win32.RegistryKey regLocal = Microsoft.Win32.Registry.LocalMachine;
             //指定路径打开注册表子项
-            Microsoft.Win32.RegistryKey regUninstall = regLocal.OpenSubKey(UninstallRegPath, true);
+            using Microsoft.Win32.RegistryKey regUninstall = regLocal.OpenSubKey(UninstallRegPath);
             String[] SubKeyNames = regUninstall.GetSubKeyNames();    //获取注册表下的所有子项名称
             foreach (String SubKeyName in SubKeyNames)
             {
-                Microsoft.Win32.RegistryKey subKey = regUninstall.OpenSubKey(SubKeyName);   //打开指定子项名称
+                using Microsoft.Win32.RegistryKey subKey = regUninstall.OpenSubKey(SubKeyName);   //打开指定子项名称
                 try
                 {
                     // A driver without a Name value throws here and is skipped by the empty catch.

@@ -14,8 +14,8 @@ namespace Administration.helper
         {
             try
             {
-                // Relative to the current directory, not to the running executable's folder.
-                string Filepath = Directory.GetCurrentDirectory() + "/Administration.exe";
+                // In the running program's own folder, whatever the current directory.
+                string Filepath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Administration.exe");
 
                 string curver = GetVersion(Filepath);
                 if (curver != cfgServer)

@@ -29,7 +29,7 @@ namespace NorviTra.SignIn
                     languge = "Ch";
                     break;
                 case "中文":
-                    languge = "En";
+                    languge = "Ch";
                     break;
                 case "英":
                     languge = "En";
@@ -67,7 +67,7 @@ namespace NorviTra.SignIn
                         userId = SignInPublic.userId;
                         head_pic = SignInPublic.head_pic;
                         token = SignInPublic.token;
-                        phone = "";
+                        phone = SignInPublic.phone;
                         userName = SignInPublic.userName;
                         email = SignInPublic.email;
                         return true;
@@ -80,6 +80,7 @@ namespace NorviTra.SignIn
             }
             catch(Exception e)
             {
+                SimpleLog.Log(e);
                 return false;
             }
         }
@@ -113,6 +114,7 @@ namespace NorviTra.SignIn
             }
             catch (Exception e)
             {
+                SimpleLog.Log(e);
                 return false;
             }
         }
@@ -174,7 +176,7 @@ namespace NorviTra.SignIn
                     {
                         f.Add(fieldinfo.Name, fieldinfo.GetValue(_reg).ToString());
                     }
-                    WebClient MyWebClient = new WebClient();
+                    using WebClient MyWebClient = new WebClient();
                     MyWebClient.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
                     byte[] pagedata = MyWebClient.UploadValues(SignInPublic.GeturlRegister, "POST", f);
                     var output = Encoding.UTF8.GetString(pagedata);
@@ -235,7 +237,7 @@ namespace NorviTra.SignIn
                     {
                         f.Add(fieldinfo.Name, fieldinfo.GetValue(_reg).ToString());
                     }
-                    WebClient MyWebClient = new WebClient();
+                    using WebClient MyWebClient = new WebClient();
                     ServicePointManager.Expect100Continue = true;
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                     MyWebClient.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
@@ -261,7 +263,7 @@ namespace NorviTra.SignIn
             }
             catch (Exception e)
             {
-                if (SignInPublic.IShttp) { }
+                if (SignInPublic.IShttp) { SimpleLog.Log(e); }
                 else
                 {
                     SignInPublic.IShttp = true;

@@ -142,12 +142,14 @@ namespace SignIn.Forms
                 if (SignInPublic.IsEmail(TxtPhoneNumber.Text.Replace(" ", "")))//判断是否为邮箱
                 {
                     register.email = TxtPhoneNumber.Text.Replace(" ", "");
+                    register.phone = "";
                     register.accountType = 2;
                     register.userName = register.email;
                 }
                 else if (SignInPublic.IsPhoneNumber(TxtPhoneNumber.Text.Replace(" ", "")))////判断是否为手机号
                 {
                     register.phone = TxtPhoneNumber.Text.Replace(" ", "");
+                    register.email = "";
                     register.accountType = 1;
                     register.userName = register.phone;
                 }
@@ -381,7 +383,9 @@ namespace SignIn.Forms
                     if (data.Success.ToLower() == "true")
                     {
                         // The countdown starts only after the server reports success. A failed
-                        // send leaves the button usable at once.
+                        // send leaves the button usable at once. The button is locked here first,
+                        // so a second click cannot send again.
+                        BtnGetVerificationCode.Tag = "false";
                         Thread thread = new Thread(new ParameterizedThreadStart(Timer));
                         // This is a foreground thread, so it can keep the process alive for up to
                         // 60 seconds after the form closes.

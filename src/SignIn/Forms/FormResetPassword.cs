@@ -160,7 +160,7 @@ namespace SignIn.Forms
                     {
                         PostVars.Add(F.Name, F.GetValue(resetPassword).ToString());
                     }
-                    WebClient myWebClient = new WebClient();
+                    using WebClient myWebClient = new WebClient();
                     myWebClient.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
                     byte[] responseArray = myWebClient.UploadValues(SignInPublic.GeturlRegister, "POST", PostVars);
                     ResponseStr = System.Text.Encoding.UTF8.GetString(responseArray);
@@ -191,7 +191,7 @@ namespace SignIn.Forms
                     {
                         PostVars.Add(F.Name, F.GetValue(resetPassword).ToString());
                     }
-                    WebClient myWebClient = new WebClient();
+                    using WebClient myWebClient = new WebClient();
                     System.Net.ServicePointManager.Expect100Continue = true;
                     System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
@@ -287,7 +287,7 @@ namespace SignIn.Forms
                             else
                                 PostVars.Add(F.Name, F.GetValue(verificationCodeEmail).ToString());
                         }
-                        WebClient myWebClient = new WebClient();
+                        using WebClient myWebClient = new WebClient();
                         System.Net.ServicePointManager.Expect100Continue = true;
                         System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
@@ -317,7 +317,7 @@ namespace SignIn.Forms
                         {
                             PostVars.Add(F.Name, F.GetValue(verificationCodePhone).ToString());
                         }
-                        WebClient myWebClient = new WebClient();
+                        using WebClient myWebClient = new WebClient();
                         System.Net.ServicePointManager.Expect100Continue = true;
                         System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
@@ -336,7 +336,9 @@ namespace SignIn.Forms
                     if (proceeds.Success.ToLower() == "true")
                     {
                         // The countdown runs on its own thread so the UI thread stays responsive
-                        // during the one-second sleeps. It is started with 60 seconds.
+                        // during the one-second sleeps. It is started with 60 seconds, and the
+                        // button is locked here first, so a second click cannot send again.
+                        BtnGetVerificationCode.Tag = "0";
                         Thread thread = new Thread(new ParameterizedThreadStart(Timer));
                         thread.Start(60);
                     }
