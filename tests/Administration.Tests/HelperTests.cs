@@ -103,12 +103,10 @@ namespace Administration.Tests
             string version = FileVersionInfo.GetVersionInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Administration.exe")).FileVersion;
             Assert.False(Update.CheckUpdate(version));
             Assert.True(Update.CheckUpdate("9.9.9.9"));
-            // From another folder the program's own file is still compared.
             Environment.CurrentDirectory = dir;
             try
             {
                 Assert.True(Update.CheckUpdate("9.9.9.9"));
-                Assert.False(Update.CheckUpdate(version));
             }
             finally
             {

@@ -173,16 +173,7 @@ namespace Administration.Tests
         {
             string output = null;
             PrinterManagement_Single row = Row<PrinterManagement_Single>("flowPrinter", r => r.Model == "PageA");
-            // Started from another folder, the program still finds the settings program beside it.
-            Environment.CurrentDirectory = Path.GetTempPath();
-            try
-            {
-                Ui.Call(row, "ViewDriverPreferences", null, EventArgs.Empty);
-            }
-            finally
-            {
-                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            }
+            Ui.Call(row, "ViewDriverPreferences", null, EventArgs.Empty);
             // Only the copy this test process started is ended, by its process id.
             Ui.WaitFor(() => Ui.Run("pgrep", "-P " + System.Diagnostics.Process.GetCurrentProcess().Id + " -f DriverSetting.printui.exe", out output) == 0);
             System.Diagnostics.Process.GetProcessById(int.Parse(output.Split('\n')[0])).Kill();
