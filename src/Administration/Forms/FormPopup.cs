@@ -60,10 +60,10 @@ public class FormPopup : Form
 	private void DragZone_MouseDown(object sender, MouseEventArgs e)
 	{
 		ReleaseCapture();
-		// 61458 is SC_MOVE plus HTCAPTION (61456 + 2). Sent as WM_SYSCOMMAND, it starts the system
-		// move loop as if the caption of this borderless form were dragged. DragZone's mouse
-		// capture is released first so the loop gets the mouse.
-		SendMessage(base.Handle, 274, 61458, 0);
+		// SC_MOVE plus HTCAPTION, sent as WM_SYSCOMMAND, starts the system move loop as if the
+		// caption of this borderless form were dragged. DragZone's mouse capture is released first
+		// so the loop gets the mouse.
+		SendMessage(base.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
 	}
 
 	private void Determine_Click(object sender, EventArgs e)
