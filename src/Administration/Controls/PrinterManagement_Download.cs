@@ -12,7 +12,7 @@ namespace Administration.Controls
         private string state;
         private string version;
         private string sn;
-        private string ez;
+        private string usb;
 
         public string Url;
         public string SilentUrl;
@@ -64,7 +64,7 @@ namespace Administration.Controls
                 TxtSN.Text = sn;
             }
         }
-        public string USB { get => ez; set => ez = value; }
+        public string USB { get => usb; set => usb = value; }
 
         public PrinterManagement_Download()
         {
@@ -99,18 +99,18 @@ namespace Administration.Controls
         {
             try
             {
-                bool x;
+                bool flag;
                 // Only the last three characters are compared, case-sensitively, so "a.zip" takes
                 // the zip path while "a.ZIP" takes the exe path; a Url shorter than three
                 // characters throws.
                 if (Url.Substring(Url.Length - 3, 3) == "zip")
                 {
-                    x = helper.HttpDown.HttpDownload(Url);
+                    flag = helper.HttpDown.HttpDownload(Url);
                 }
-                else x = helper.HttpDown.HttpDownloadExe(Url);
+                else flag = helper.HttpDown.HttpDownloadExe(Url);
                 Action<string> action = (s) =>
                 {
-                    if (!x)
+                    if (!flag)
                     {
                         TxtState.Text = "下载失败";
                     }

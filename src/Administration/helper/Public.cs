@@ -18,9 +18,9 @@ namespace Administration.helper
     public class Public
     {
         /// <summary>
-        /// Regular expression used by IsPhoneNumber, despite the name.
+        /// Regular expression used by IsPhoneNumber.
         /// </summary>
-        static string path = "PHONE_NUMBER_PATTERN";
+        static string phoneNumberPattern = "PHONE_NUMBER_PATTERN";
         #region 解压缩文件-根据密码
         /// <summary>  
         /// 补丁包解压方法  
@@ -191,7 +191,7 @@ namespace Administration.helper
                 // A null number throws inside the try, so it also returns false.
                 if (phonenumber.Length == 11)
                 {
-                    bool ismatch = Regex.IsMatch(phonenumber, path);
+                    bool ismatch = Regex.IsMatch(phonenumber, phoneNumberPattern);
                     if (ismatch)
                     {
                         return true;
@@ -219,10 +219,10 @@ namespace Administration.helper
         {
             try
             {
-                System.Security.Cryptography.SHA1 sHA1 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
+                System.Security.Cryptography.SHA1 sha1 = new System.Security.Cryptography.SHA1CryptoServiceProvider();
                 byte[] bytes_in = encode.GetBytes(content);
-                byte[] bytes_out = sHA1.ComputeHash(bytes_in);
-                sHA1.Dispose();
+                byte[] bytes_out = sha1.ComputeHash(bytes_in);
+                sha1.Dispose();
                 // BitConverter gives "0A-FF" style text, and removing the dashes leaves 40 hex
                 // characters for a SHA-1 hash.
                 string result = BitConverter.ToString(bytes_out);

@@ -132,11 +132,11 @@ namespace NorviTra.SignIn
             {
                 NorviTra.SignIn.SignInStruct.appKey = appKey;
                 NorviTra.SignIn.SignInStruct.appId = appId;
-                var re1b = NorviTra.SignIn.SignInLanguageAdmin.Read("NorviTra", "NorviTra/AutoSignin", "");
-                if (!Convert.ToBoolean(re1b)) return false;
-                var re1u = NorviTra.SignIn.SignInLanguageAdmin.Read("NorviTra", "NorviTra/Username", "");
-                var re1p = NorviTra.SignIn.SignInLanguageAdmin.Read("NorviTra", "NorviTra/Password", "");
-                if (SignInPublic.IsEmail(re1u.Replace(" ", "")))
+                var autoSignin = NorviTra.SignIn.SignInLanguageAdmin.Read("NorviTra", "NorviTra/AutoSignin", "");
+                if (!Convert.ToBoolean(autoSignin)) return false;
+                var userName = NorviTra.SignIn.SignInLanguageAdmin.Read("NorviTra", "NorviTra/Username", "");
+                var password = NorviTra.SignIn.SignInLanguageAdmin.Read("NorviTra", "NorviTra/Password", "");
+                if (SignInPublic.IsEmail(userName.Replace(" ", "")))
                 {
                     SignInStruct.SignInEmail _reg = new SignInStruct.SignInEmail();
                     _reg.phone = "";
@@ -144,9 +144,9 @@ namespace NorviTra.SignIn
                     _reg.requestType = "JSON";
                     _reg.fun = "login";
                     _reg.appId = NorviTra.SignIn.SignInStruct.appId;
-                    _reg.email = re1u.Replace(" ", "");
+                    _reg.email = userName.Replace(" ", "");
                     _reg.accountType = "2";
-                    _reg.password = re1p.Replace(" ", "");
+                    _reg.password = password.Replace(" ", "");
                     if (_reg.password.Length < 6 || _reg.password.Length > 16)
                     {
                         Public.Tipsshow(PublicLanguage._Plsbb);
@@ -198,17 +198,17 @@ namespace NorviTra.SignIn
                         return false;
                     }
                 }
-                else if (SignInPublic.IsPhoneNumber(re1u.Replace(" ", "")))
+                else if (SignInPublic.IsPhoneNumber(userName.Replace(" ", "")))
                 {
                     SignInStruct.SignIn _reg = new SignInStruct.SignIn();
                     {
-                        _reg.phone = re1u.Replace(" ", "");
+                        _reg.phone = userName.Replace(" ", "");
                         _reg.signature = "";
                         _reg.requestType = "JSON";
                         _reg.fun = "login";
                         _reg.appId = NorviTra.SignIn.SignInStruct.appId;
                         _reg.accountType = "1";
-                        _reg.password = re1p.Replace(" ", "");
+                        _reg.password = password.Replace(" ", "");
                         if (_reg.password.Length < 6 || _reg.password.Length > 16)
                         {
                             Public.Tipsshow(PublicLanguage._Plsbb);

@@ -33,7 +33,7 @@ namespace NorviTra.SignIn
             {
                 if (phonenumber.Length == 11)
                 {
-                    bool isMatch = System.Text.RegularExpressions.Regex.IsMatch(phonenumber, SignInPublic.path);
+                    bool isMatch = System.Text.RegularExpressions.Regex.IsMatch(phonenumber, SignInPublic.phoneNumberPattern);
                     if (isMatch)
                     {
                         return true;
@@ -124,7 +124,7 @@ namespace NorviTra.SignIn
         public static string email;
         public static string token;
         public static bool IShttp;
-        private static string path;
+        private static string phoneNumberPattern;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SignInPublic()
 		{
@@ -142,7 +142,7 @@ namespace NorviTra.SignIn
 			SignInPublic.email = "";
 			SignInPublic.token = "";
 			SignInPublic.IShttp = false;
-			SignInPublic.path = "^\\d{11}$";
+			SignInPublic.phoneNumberPattern = "^\\d{11}$";
 		}
     }
 }
