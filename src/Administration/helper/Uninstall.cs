@@ -21,7 +21,6 @@ namespace Administration.helper
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetProductCode(String displayName)
         {
-            String s = "";
             string ss = string.Empty;
 
             //打开注册表子项
@@ -38,7 +37,6 @@ namespace Administration.helper
                 {
                     // A driver without a Name value throws here and is skipped by the empty catch.
                     String disName = subKey.GetValue("Name").ToString();
-                    s += disName;
                     //找到要卸载的程序
                     if (disName.Contains(displayName))
                     {

@@ -434,7 +434,7 @@ namespace SignIn.Forms
                     {
                         Action<string> delegateMarsh = new Action<string>(x =>
                         {
-                            BtnGetVerificationCode.Text = PublicLanguage._RIS.Replace("{0}", x.ToString());
+                            BtnGetVerificationCode.Text = PublicLanguage._RIS.Replace("{0}", x);
                         });
                         BtnGetVerificationCode.Invoke(delegateMarsh, sum.ToString());
                     }
